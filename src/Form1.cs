@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using System;
+using System.Configuration;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -65,13 +66,13 @@ namespace WestBengalDistrictWiseVaccineFinder
         public async Task<Centers> GetCentersAsync(string date, string district_Id)
         {
             HttpClient client = new HttpClient();
-            HttpResponseMessage response = await client.GetAsync("https://cdn-api.co-vin.in/api/v2/appointment/sessions/public/calendarByDistrict?district_id=" + district_Id + "&date=" + date);
+            HttpResponseMessage response = await client.GetAsync(ConfigurationManager.AppSettings["CowinApiUrl"] + "appointment/sessions/public/calendarByDistrict?district_id=" + district_Id + "&date=" + date);
 
             if (response.StatusCode == System.Net.HttpStatusCode.OK)
             {
                 // This issues a second request for the same URL; the first response's body is not
                 // read, and its status alone decides the branch.
-                string result = await client.GetStringAsync("https://cdn-api.co-vin.in/api/v2/appointment/sessions/public/calendarByDistrict?district_id=" + district_Id + "&date=" + date);
+                string result = await client.GetStringAsync(ConfigurationManager.AppSettings["CowinApiUrl"] + "appointment/sessions/public/calendarByDistrict?district_id=" + district_Id + "&date=" + date);
                 // JSON replaces the preset 200-slot array with one sized to the response.
                 return JsonConvert.DeserializeObject<Centers>(result);
 
@@ -247,9 +248,7 @@ namespace WestBengalDistrictWiseVaccineFinder
                 timer1.Interval = numberOfMilliSeconds;
                 timer1.Enabled = true;
                 string district_Id = GetDistrictId(dropDownDistrict.Text);
-                // ToShortDateString uses the current culture, so the date string sent in the query
-                // follows the machine's format.
-                string date = DateSelected.ToShortDateString();
+                string date = DateSelected.ToString("dd-MM-yyyy");
                 Centers centers = await GetCentersAsync(date, district_Id);
                 txtResponse.Text = "Updated at: "+ DateTime.Now.ToShortTimeString()+ System.Environment.NewLine + ProcessData(centers, Age);
                 txtAvailable.Text = "Updated at: " + DateTime.Now.ToShortTimeString() + System.Environment.NewLine + ProcessDataIfAvailable(centers, Age);
@@ -269,7 +268,7 @@ namespace WestBengalDistrictWiseVaccineFinder
             try
             {
                 string district_Id = GetDistrictId(dropDownDistrict.Text);
-                string date = DateSelected.ToShortDateString();
+                string date = DateSelected.ToString("dd-MM-yyyy");
                 Centers centers = await GetCentersAsync(date, district_Id);
                 txtResponse.Text = "Updated at: " + DateTime.Now.ToShortTimeString() + System.Environment.NewLine + ProcessData(centers, Age);
                 txtAvailable.Text = "Updated at: " + DateTime.Now.ToShortTimeString() + System.Environment.NewLine + ProcessDataIfAvailable(centers, Age);
