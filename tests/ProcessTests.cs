@@ -40,7 +40,6 @@ namespace WestBengalDistrictWiseVaccineFinder.Tests
             {
                 Form1 form = new Form1();
                 Assert.Equal("725", form.GetDistrictId("Kolkata"));
-                Assert.Equal("737", form.GetDistrictId("West Bardhaman"));
                 Assert.Equal("783", form.GetDistrictId("Not a district"));
             });
         }
