@@ -11,6 +11,7 @@ namespace WestBengalDistrictWiseVaccineFinder
     {
         public DateTime DateSelected { get; set; }
         public int Age { get; set; }
+        private static readonly HttpClient client = new HttpClient();
         public Form1()
         {
             InitializeComponent();
@@ -65,7 +66,6 @@ namespace WestBengalDistrictWiseVaccineFinder
         /// </summary>
         public async Task<Centers> GetCentersAsync(string date, string district_Id)
         {
-            HttpClient client = new HttpClient();
             HttpResponseMessage response = await client.GetAsync(ConfigurationManager.AppSettings["CowinApiUrl"] + "appointment/sessions/public/calendarByDistrict?district_id=" + district_Id + "&date=" + date);
 
             if (response.StatusCode == System.Net.HttpStatusCode.OK)
@@ -135,8 +135,8 @@ namespace WestBengalDistrictWiseVaccineFinder
             return data;
         }
         /// <summary>
-        /// A center is listed only if some session has open capacity and some session matches the
-        /// age, and these need not be the same session.
+        /// A center is listed only if a session that matches the age has open capacity; every open
+        /// session of that center is printed.
         /// </summary>
         public string ProcessDataIfAvailable(Centers centersData,int age = 0)
         {
@@ -156,6 +156,7 @@ namespace WestBengalDistrictWiseVaccineFinder
                 centerData += "Date-Wise availibility:" + System.Environment.NewLine;
                 foreach (Session session in center.sessions)
                 {
+                    display = false;
                     if (age == 0)
                     {
                         display = true;
@@ -174,7 +175,8 @@ namespace WestBengalDistrictWiseVaccineFinder
                     // zero.
                     if (session.available_capacity > 0 || session.available_capacity_dose1 > 0 || session.available_capacity_dose2 > 0)
                     {
-                        displayAvailable = true;
+                        if (display)
+                            displayAvailable = true;
                         centerData += "Date: " + session.date + System.Environment.NewLine;
                         centerData += "Minimum Age:" + session.min_age_limit.ToString() + System.Environment.NewLine;
                         centerData += "Available Capacity: " + session.available_capacity.ToString() + System.Environment.NewLine;
@@ -182,7 +184,7 @@ namespace WestBengalDistrictWiseVaccineFinder
                         centerData += "Available Capacity Dose 2: " + session.available_capacity_dose2.ToString() + System.Environment.NewLine;
                     }
                 }
-                if (displayAvailable && display)
+                if (displayAvailable)
                 {
                     data += centerData;
                 }

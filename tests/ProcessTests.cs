@@ -79,6 +79,9 @@ namespace WestBengalDistrictWiseVaccineFinder.Tests
                 Assert.DoesNotContain("Date: 01-01-2027", open);
                 Assert.DoesNotContain("Old Center", open);
                 Assert.Contains("Available Capacity Dose 2: 5", open);
+
+                Assert.DoesNotContain("Young Center", form.ProcessDataIfAvailable(Data(), 18));
+                Assert.Contains("Young Center", form.ProcessDataIfAvailable(Data(), 45));
             });
         }
     }
